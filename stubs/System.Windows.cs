@@ -43,12 +43,12 @@ namespace System.Windows
                 foreach (var attribute in child.Attributes())
                 {
                     var name = attribute.Name.LocalName;
-                    var handler = type.GetEvent(name);
+                    var eventInfo = type.GetEvent(name);
                     var property = type.GetProperty(name);
                     if (name == "Name")
                         _names[attribute.Value] = element;
-                    else if (handler != null)
-                        handler.AddEventHandler(element, Delegate.CreateDelegate(handler.EventHandlerType, this, attribute.Value));
+                    else if (eventInfo != null)
+                        eventInfo.AddEventHandler(element, Delegate.CreateDelegate(eventInfo.EventHandlerType, this, attribute.Value));
                     else if (property?.PropertyType == typeof(object))
                         property.SetValue(element, attribute.Value);
                 }
